@@ -2,6 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class AlignAI : MonoBehaviour {
+    public float speed;
+    private Vector3 fwd;
+    private Quaternion targetRotation;
 
     public AlignAI() => speed = 0.5f;
 

@@ -3,6 +3,10 @@ using TouchPhase = UnityEngine.TouchPhase;
 
 [System.Serializable]
 public partial class Rotate : MonoBehaviour {
+    public float rotationSpeed, lerpSpeed;
+    public Vector3 targetSpeedX;
+    private Vector3 speed, avgSpeed;
+    private bool dragging;
     public Rotate() {
         rotationSpeed = 2;
         lerpSpeed = 1;
