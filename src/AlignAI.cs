@@ -16,10 +16,10 @@ public partial class AlignAI : MonoBehaviour {
         // Only ground within 5 units below is used. When nothing is hit, the position and the
         // target tilt keep their last values.
         if (Physics.Raycast(this.transform.position, -Vector3.up, out hit, 5)) {
-            if (hit.distance > 1) {
+            if (hit.distance >= 1) {
                 var position = this.transform.localPosition;
                 // This settles the object 0.1 above the hit point. For example, a hit at 3 moves
-                // it down 2.9. A distance of exactly 1 changes nothing.
+                // it down 2.9.
                 position.y = position.y - (hit.distance - 0.1f);
                 this.transform.localPosition = position;
             }

@@ -11,6 +11,7 @@ public class Tests {
 
     [Theory]
     [InlineData(3)]
+    [InlineData(1)]
     [InlineData(0.05f)]
     [InlineData(6)]
     public void AlignAISettlesOnTheSlope(float height) {
