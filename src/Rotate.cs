@@ -26,7 +26,7 @@ public partial class Rotate : MonoBehaviour {
         // A second finger ends the drag, so pinch gestures never spin the object.
         if (Input.touchCount > 1) dragging = false;
         if (touch.phase == TouchPhase.Moved && dragging) {
-            speed = new Vector3(touch.position.x, touch.position.y, 0);
+            speed = new Vector3(touch.deltaPosition.x, touch.deltaPosition.y, 0);
             avgSpeed = Vector3.Lerp(avgSpeed, speed, Time.deltaTime * 5);
         }
 

@@ -51,7 +51,7 @@ public static class Time { public static float deltaTime; }
 
 public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
-public struct Touch { public TouchPhase phase; public Vector2 position; }
+public struct Touch { public TouchPhase phase; public Vector2 deltaPosition; }
 
 public static class Input {
     public static Touch[] touches = [];

@@ -46,7 +46,7 @@ public class Tests {
         spinner.OnMouseDown();
         Input.mouseButton0 = fingers > 1;
         Input.touches = new Touch[fingers];
-        Input.touches[0] = new Touch { phase = TouchPhase.Moved, position = new Vector2 { x = 100 } };
+        Input.touches[0] = new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 { x = 1 } };
         spinner.Update();
         Assert.Equal(spins, spinner.transform.forward.x != 0);
     }
