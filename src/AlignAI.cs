@@ -30,7 +30,7 @@ public partial class AlignAI : MonoBehaviour {
             }    
 
             //Raycast found anything so it is save to calculate the target Rotataion
-            var projected = fwd - Vector3.Dot(fwd, hit.normal) * hit.normal; ;
+            var projected = fwd - Vector3.Dot(fwd, hit.normal) * hit.normal;
             targetRotation =  Quaternion.LookRotation(projected, hit.normal);
         }       
     }
