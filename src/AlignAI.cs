@@ -12,10 +12,9 @@ public partial class AlignAI : MonoBehaviour {
 
     public virtual void LateUpdate() {
         fwd = this.transform.forward;
-        var hit = new RaycastHit();
         // Only ground within 5 units below is used. When nothing is hit, the position and the
         // target tilt keep their last values.
-        if (Physics.Raycast(this.transform.position, -Vector3.up, out hit, 5)) {
+        if (Physics.Raycast(this.transform.position, -Vector3.up, out var hit, 5)) {
             if (hit.distance >= 1) {
                 var position = this.transform.localPosition;
                 // This settles the object 0.1 above the hit point. For example, a hit at 3 moves
