@@ -44,7 +44,7 @@ public partial class Rotate : MonoBehaviour {
                 dragging = false;
             }
 
-            var t = (Time.deltaTime) * lerpSpeed;
+            var t = Time.deltaTime * lerpSpeed;
             // With lerpSpeed 1 at 60 fps, about 1.7% of the speed is lost each frame.
             speed = Vector3.Lerp(speed, Vector3.zero, t);
         }
